@@ -1,0 +1,31 @@
+namespace LanlaZa.Runtime
+{
+#pragma warning disable 1591
+
+    /// <summary>
+    /// Codes start at 5000 and leave gaps (5011–5013, 5015, 5020). The values are explicit, so keep
+    /// each number unchanged when editing.
+    /// </summary>
+    public enum LispDataType
+    {
+        None = 5000,	
+        Double = 5001,
+        Point2d = 5002,
+        Int16 = 5003,
+        Angle = 5004,
+        Text = 5005,
+        ObjectId = 5006,
+        SelectionSet = 5007,
+        Orientation = 5008,
+        Point3d = 5009,
+        Int32 = 5010,
+        Void = 5014,
+        ListBegin = 5016,
+        ListEnd = 5017,
+        DottedPair = 5018,
+        Nil = 5019,
+        T_atom = 5021
+	}
+
+#pragma warning restore 1591
+}
