@@ -36,7 +36,7 @@ namespace LanlaZa.EditorInput
     /// <summary>
     /// In each subclass, a set bit means the matching option is turned off.
     /// </summary>
-    private protected int Flags { get => m_flags; set => m_flags = value; }
+    internal int Flags { get => m_flags; set => m_flags = value; }
 
 	private protected bool ShowReadOnlyCore
 	{
@@ -87,7 +87,7 @@ namespace LanlaZa.EditorInput
 		set => throw new NotSupportedException();
 	}
 
-	private string GetCommandLinePrompt()
+	internal string GetCommandLinePrompt()
 	{
 		return m_message;
 	}
@@ -96,7 +96,7 @@ namespace LanlaZa.EditorInput
 	/// Keeps each non-empty description once and adds one extra '|' per additional pattern. For
 	/// example, "Drawing|*.dwg;*.dxf" gives "Drawing|".
 	/// </summary>
-	private string GetDescriptions()
+	internal string GetDescriptions()
 	{
 		if (m_filter == null) return null;
 		string[] strArray = m_filter.Split(new char[] { '|' });
@@ -146,7 +146,7 @@ namespace LanlaZa.EditorInput
 	/// Builds "description|ext;ext" groups joined by commas. For example,
 	/// "Drawing|*.dwg;*.dxf|All|*.*" gives "Drawing|dwg;dxf,All|*".
 	/// </summary>
-	private string GetExtensions()
+	internal string GetExtensions()
 	{
 		if (m_filter == null) return null;
 
