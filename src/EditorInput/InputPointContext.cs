@@ -47,7 +47,7 @@ namespace LanlaZa.EditorInput
 			{
 				// Each point property copies x, y and z into a new Point3d, so the returned value
 				// does not follow later changes on the native side.
-				OdGePoint3d* pointRef = ((OdGePoint3d*)(this.m_pInputPoint->cartesian_snapped_point));
+				OdGePoint3d* pointRef = this.m_pInputPoint->cartesian_snapped_point;
 				return new Point3d(pointRef->x, pointRef->y, pointRef->z);
 			}
 		}
@@ -56,7 +56,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				OdGePoint3d* pointRef = ((OdGePoint3d*)(this.m_pInputPoint->computed_point));
+				OdGePoint3d* pointRef = this.m_pInputPoint->computed_point;
 				return new Point3d(pointRef->x, pointRef->y, pointRef->z);
 			}
 		}
@@ -83,7 +83,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				OdGePoint3d* pointRef = ((OdGePoint3d*)(this.m_pInputPoint->gripped_point));
+				OdGePoint3d* pointRef = this.m_pInputPoint->gripped_point;
 				return new Point3d(pointRef->x, pointRef->y, pointRef->z);
 			}
 		}
@@ -102,7 +102,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				OdGePoint3d* pointRef = ((OdGePoint3d*)(this.m_pInputPoint->last_point));
+				OdGePoint3d* pointRef = this.m_pInputPoint->last_point;
 				return new Point3d(pointRef->x, pointRef->y, pointRef->z);
 			}
 		}
@@ -129,7 +129,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				OdGePoint3d* pointRef = ((OdGePoint3d*)(this.m_pInputPoint->object_snapped_point));
+				OdGePoint3d* pointRef = this.m_pInputPoint->object_snapped_point;
 				return new Point3d(pointRef->x, pointRef->y, pointRef->z);
 			}
 		}
@@ -147,7 +147,7 @@ namespace LanlaZa.EditorInput
 		{
 			get
 			{
-				OdGePoint3d* pointRef = ((OdGePoint3d*)(this.m_pInputPoint->raw_point));
+				OdGePoint3d* pointRef = this.m_pInputPoint->raw_point;
 				return new Point3d(pointRef->x, pointRef->y, pointRef->z);
 			}
 		}
