@@ -14,12 +14,11 @@ namespace LanlaZa.ApplicationServices
         /// </summary>
         public void Veto()
         {
-            Document xDocument = m_xDocument;
-            if (xDocument == null)
+            if (m_xDocument == null)
             {
                 return;
             }
-            xDocument.Veto();
+            m_xDocument.Veto();
         }
         private Document m_xDocument;
     }

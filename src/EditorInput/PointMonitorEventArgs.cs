@@ -41,10 +41,9 @@ namespace LanlaZa.EditorInput
 		/// </summary>
 		private unsafe void ReleaseContext()
 		{
-			IDisposable disposable = m_context;
-			if (disposable != null)
+			if (m_context != null)
 			{
-				disposable.Dispose();
+				m_context.Dispose();
 			}
 			m_context = null;
 
