@@ -99,25 +99,25 @@ namespace LanlaZa.EditorInput
 	internal string GetDescriptions()
 	{
 		if (m_filter == null) return null;
-		string[] strArray = m_filter.Split(new char[] { '|' });
+		string[] parts = m_filter.Split(new char[] { '|' });
 		// An odd part count means a description has no pattern list, or a pattern list has no
 		// description.
-		if (strArray.Length % 2 != 0) throw new ArgumentException("Bad filter string");
-		StringBuilder lpstrFile = new StringBuilder();
+		if (parts.Length % 2 != 0) throw new ArgumentException("Bad filter string");
+		StringBuilder descriptions = new StringBuilder();
 
-		for (int i = 0; i < strArray.Length; i += 2)
+		for (int i = 0; i < parts.Length; i += 2)
 		{
 			// Pairs with an empty description are skipped together with their patterns.
-			if (strArray[i].Length > 0)
+			if (parts[i].Length > 0)
 			{
-				if (lpstrFile.Length != 0) lpstrFile.Append('|');
-				lpstrFile.Append(strArray[i]);
+				if (descriptions.Length != 0) descriptions.Append('|');
+				descriptions.Append(parts[i]);
 
-				string[] strArray2 = strArray[i + 1].Split(new char[] { ';' });
-				for (int j = 0; j < strArray2.Length - 1; j++) lpstrFile.Append('|');
+				string[] patterns = parts[i + 1].Split(new char[] { ';' });
+				for (int j = 0; j < patterns.Length - 1; j++) descriptions.Append('|');
             }
         }
-        return lpstrFile.ToString();
+        return descriptions.ToString();
     }
 
 	private string GetDialogCaption()
@@ -151,8 +151,8 @@ namespace LanlaZa.EditorInput
 		if (m_filter == null) return null;
 
 		StringBuilder builder = new StringBuilder();
-		string[] strArray = m_filter.Split(new char[] { '|' });
-		int length = strArray.Length;
+		string[] parts = m_filter.Split(new char[] { '|' });
+		int length = parts.Length;
 		if (length % 2 != 0) throw new ArgumentException("Bad filter string");
 
 		for (int i = 1; i < length; i += 2)
@@ -160,15 +160,15 @@ namespace LanlaZa.EditorInput
 			if (builder.Length != 0) builder.Append(",");
 
 			// append the filter description to the command-line list
-			builder.Append(strArray[i - 1]);
+			builder.Append(parts[i - 1]);
 			builder.Append("|");
 
 			// iterate through the various extensions
-			string[] strArray2 = strArray[i].Split(new char[] { ';' });
+			string[] patterns = parts[i].Split(new char[] { ';' });
 			bool firstExtension = true;
-			for (int j = 0; j < strArray2.Length; j++)
+			for (int j = 0; j < patterns.Length; j++)
 			{
-				string str = strArray2[j];
+				string str = patterns[j];
 				if (!firstExtension)
 				{
 					builder.Append(";");
