@@ -24,7 +24,7 @@ namespace LanlaZa.EditorInput
         if (!value)
           Flags |= 256;
         else
-          Flags &= -257;
+          Flags &= ~256;
       }
     }
 
@@ -36,7 +36,7 @@ namespace LanlaZa.EditorInput
         if (!value)
           Flags |= 512;
         else
-          Flags &= -513;
+          Flags &= ~512;
       }
     }
   }

@@ -21,7 +21,7 @@ namespace LanlaZa.EditorInput
         if (!value)
           Flags |= 2048;
         else
-          Flags &= -2049;
+          Flags &= ~2048;
       }
     }
 
@@ -33,7 +33,7 @@ namespace LanlaZa.EditorInput
         if (!value)
           Flags |= 32768;
         else
-          Flags &= -32769;
+          Flags &= ~32768;
       }
     }
 
@@ -45,7 +45,7 @@ namespace LanlaZa.EditorInput
         if (!value)
           Flags |= 131072;
         else
-          Flags &= -131073;
+          Flags &= ~131072;
       }
     }
   }
