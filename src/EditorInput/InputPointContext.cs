@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 using LanlaZa.ApplicationServices;
 using Teigha.DatabaseServices;
@@ -30,7 +29,7 @@ namespace LanlaZa.EditorInput
 			m_pPickedEntities = null;
 		}
 
-		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected virtual unsafe void Dispose(bool disposing)
 		{
 			if (disposing)
 			{
@@ -136,7 +135,6 @@ namespace LanlaZa.EditorInput
 
 		public unsafe bool PointComputed
 		{
-			[return: MarshalAs(UnmanagedType.I1)]
 			get
 			{
 				return m_pInputPoint->point_computed;

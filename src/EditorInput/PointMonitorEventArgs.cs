@@ -98,7 +98,7 @@ namespace LanlaZa.EditorInput
 			}
 		}
 
-        protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        protected void Dispose(bool disposing)
         {
             if (disposing)
             {

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 using Teigha.Geometry;
 
@@ -15,14 +14,13 @@ namespace LanlaZa.EditorInput
 	public class PromptFileNameResult : PromptResult
 	{
 		private string[] m_files;
-		[MarshalAs(UnmanagedType.I1)]
 		private bool m_readOnly;
 
 		/// <summary>
 		/// Created only inside the library. The status and the chosen file name go to the base
 		/// result, and only the read-only flag is stored here.
 		/// </summary>
-		internal PromptFileNameResult(PromptStatus eStatus, string strFile, [MarshalAs(UnmanagedType.I1)] bool readOnly) :
+		internal PromptFileNameResult(PromptStatus eStatus, string strFile, bool readOnly) :
 			base(eStatus, strFile)
 		{
 			// If storing the flag throws, the base result is disposed before rethrowing, so a

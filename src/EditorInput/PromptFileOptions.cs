@@ -3,7 +3,6 @@ using System.IO;
 using System.Text;
 
 using Teigha.Geometry;
-using System.Runtime.InteropServices;
 
 namespace LanlaZa.EditorInput
 {
@@ -22,7 +21,6 @@ namespace LanlaZa.EditorInput
     private string				m_initialDirectory;
     private string				m_initialFileName;
     private string				m_message;
-	[MarshalAs(UnmanagedType.I1)]
     private bool				m_showReadOnly;
 
     private protected PromptFileOptions(string message)
@@ -40,17 +38,13 @@ namespace LanlaZa.EditorInput
 
 	private protected bool ShowReadOnlyCore
 	{
-		[return: MarshalAs(UnmanagedType.U1)]
 		get => m_showReadOnly;
-		[param: MarshalAs(UnmanagedType.U1)]
 		set => m_showReadOnly = value;
 	}
 
 	public bool AllowUrls
 	{
-		[return: MarshalAs(UnmanagedType.U1)]
 		get => throw new NotSupportedException();
-		[param: MarshalAs(UnmanagedType.I1)]
 		set => throw new NotSupportedException();
 	}
 
@@ -81,9 +75,7 @@ namespace LanlaZa.EditorInput
 
 	public bool PreferCommandLine
 	{
-		[return: MarshalAs(UnmanagedType.U1)]
 		get => throw new NotSupportedException();
-		[param: MarshalAs(UnmanagedType.U1)]
 		set => throw new NotSupportedException();
 	}
 
